@@ -56,14 +56,14 @@ namespace countdown
                 {
                     SQLiteconnection.Close();
                 }
-                if (adapter != null)
-                {
-                    adapter.Dispose();
-                }
                 if (command != null)
                 {
                     command.Connection.Dispose();
                     command.Dispose();
+                }
+                if (adapter != null)
+                {
+                    adapter.Dispose();
                 }
             }
         }
@@ -140,14 +140,14 @@ namespace countdown
                     {
                         transaction.Dispose();
                     }
-                    if (adapter != null)
-                    {
-                        adapter.Dispose();
-                    }
                     if (command != null)
                     {
                         command.Connection.Dispose();
                         command.Dispose();
+                    }
+                    if (adapter != null)
+                    {
+                        adapter.Dispose();
                     }
                 }
             }
@@ -162,7 +162,6 @@ namespace countdown
                 SQLiteParameter pm = new SQLiteParameter();
                 adapter = new SQLiteDataAdapter();
                 command = new SQLiteCommand();
-                command.Prepare();
                 SQLiteconnection = new SQLiteConnection();
                 SQLiteconnection.ConnectionString = Sdatasource;
                 command.CommandText = "select SQL_CONTENT,SQL_TYPE,TRANSACTION_NAME,CONDITION_PARAMS,SQL_NAME from dmlsqls where transaction_name= ?  and  ISACTIVITY=1 order by SQL_ORDER";
@@ -192,14 +191,14 @@ namespace countdown
                 {
                     SQLiteconnection.Close();
                 }
-                if (adapter != null)
-                {
-                    adapter.Dispose();
-                }
                 if (command != null)
                 {
                     command.Connection.Dispose();
                     command.Dispose();
+                }
+                if (adapter != null)
+                {
+                    adapter.Dispose();
                 }
             }
         }
@@ -252,7 +251,6 @@ namespace countdown
                     {
                         adapter = new SQLiteDataAdapter();
                         command = new SQLiteCommand();
-                        command.Prepare();
                         if (replace == false)
                         {
                             command.CommandText = query;
@@ -261,7 +259,7 @@ namespace countdown
                             for (int m = 0; m < sqlPara.Length; m++)//循环条件个数
                             {
                                 string param = sqlPara[m].ToString().ToUpper();//条件
-                                XmlNodeList srcNode = nodelist[j].SelectNodes("//WHEREPART/" + param);//xml中该列
+                                XmlNodeList srcNode = nodelist[j].SelectNodes(".//WHEREPART/" + param);//xml中该列
                                 SQLiteParameter pm = new SQLiteParameter();
                                 pm.Value = srcNode[0].InnerText;
                                 command.Parameters.Add(pm); //column
@@ -277,7 +275,7 @@ namespace countdown
                             for (int m = 0; m < sqlPara.Length; m++)
                             {
                                 string param = sqlPara[m].ToString().ToUpper();
-                                XmlNodeList srcNode = nodelist[j].SelectNodes("//WHEREPART/" + param);
+                                XmlNodeList srcNode = nodelist[j].SelectNodes(".//WHEREPART/" + param);
                                 redit_query += sqlPara1[m] + srcNode[0].InnerText;
                             }
                             if (sqlPara1.Length > sqlPara.Length)
@@ -323,10 +321,6 @@ namespace countdown
                 {
                     SQLiteconnection.Close();
                 }
-                if (adapter != null)
-                {
-                    adapter.Dispose();
-                }
                 if (command != null)
                 {
                     if (command.Connection != null)
@@ -334,6 +328,10 @@ namespace countdown
                         command.Connection.Dispose();
                     }
                     command.Dispose();
+                }
+                if (adapter != null)
+                {
+                    adapter.Dispose();
                 }
 
             }
