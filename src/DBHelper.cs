@@ -119,7 +119,10 @@ namespace countdown
                 }
                 catch (Exception ex1)
                 {
-                    transaction.Rollback();
+                    if (transaction != null && transaction.Connection != null)
+                    {
+                        transaction.Rollback();
+                    }
                     DataTable err = new DataTable();
                     err.TableName = "error";
                     err.Columns.Add("UPDATE");
@@ -142,7 +145,10 @@ namespace countdown
                     }
                     if (command != null)
                     {
-                        command.Connection.Dispose();
+                        if (command.Connection != null)
+                        {
+                            command.Connection.Dispose();
+                        }
                         command.Dispose();
                     }
                     if (adapter != null)
@@ -243,12 +249,20 @@ namespace countdown
                     System.Xml.XmlNodeList nodelist = inputxml.ChildNodes[0].SelectNodes("//" + strKey);//xml中对应的数据节点
                     string strsqllist = sqllist.Rows[sqlIndex]["CONDITION_PARAMS"].ToString().Trim();//字段
                     char[] splitstr = new char[1] { ',' };
-                    string[] sqlPara = strsqllist.Split(splitstr); //字段分割
+                    string[] sqlPara = strsqllist.Split(splitstr, StringSplitOptions.RemoveEmptyEntries); //字段分割
                     //循环
 
 
                     for (int j = 0; j < nodelist.Count; j++)
                     {
+                        if (command != null)
+                        {
+                            command.Dispose();
+                        }
+                        if (adapter != null)
+                        {
+                            adapter.Dispose();
+                        }
                         adapter = new SQLiteDataAdapter();
                         command = new SQLiteCommand();
                         if (replace == false)
@@ -296,6 +310,10 @@ namespace countdown
                             dt.ExtendedProperties.Add("String", strKey);
                             dt.TableName = strKey + j.ToString();
                             returnDs.Tables.Add(dt);
+                        }
+                        else
+                        {
+                            command.ExecuteNonQuery();
                         }
 
                     }

@@ -32,11 +32,11 @@ namespace countdown.Tests
             }
         }
 
-        static void Configure(string transaction, string sql, string conditionParams)
+        static void Configure(string transaction, string sql, string conditionParams, string type = "QUERY")
         {
             Exec("system.db", "delete from dmlsqls where TRANSACTION_NAME = ?", transaction);
-            Exec("system.db", "insert into dmlsqls (SQL_CONTENT, SQL_TYPE, TRANSACTION_NAME, CONDITION_PARAMS, SQL_NAME, ISACTIVITY, SQL_ORDER) values (?, 'QUERY', ?, ?, 'EVQ', 1, 1)",
-                sql, transaction, conditionParams);
+            Exec("system.db", "insert into dmlsqls (SQL_CONTENT, SQL_TYPE, TRANSACTION_NAME, CONDITION_PARAMS, SQL_NAME, ISACTIVITY, SQL_ORDER) values (?, ?, ?, ?, 'EVQ', 1, 1)",
+                sql, type, transaction, conditionParams);
         }
 
         static string Texts(string xml, string xpath)
@@ -69,6 +69,20 @@ namespace countdown.Tests
             Assert.Equal("error", err.TableName);
             Assert.Equal("insert into no_such_table values (1)", err.Rows[0]["ERRORSQL"]);
             Assert.Equal(0L, Exec("bussiness.db", "select count(*) from items where ID = 5"));
+
+            Assert.Equal("error", DBHelper.WUpdate(new[] { "select * from no_such_table" }).TableName);
+
+            string data = Path.Combine(Application.StartupPath, "App_Data", "bussiness.db");
+            File.Delete(data);
+            Directory.CreateDirectory(data);
+            try
+            {
+                Assert.Equal("error", DBHelper.WUpdate(new[] { "delete from items" }).TableName);
+            }
+            finally
+            {
+                Directory.Delete(data);
+            }
         }
 
         [Fact]
@@ -82,6 +96,13 @@ namespace countdown.Tests
                 string single = DBHelper.execQuery("T_BY_ID", Items, "", "", "", "", true, replace);
                 Assert.Equal("one,two", Texts(single, "/xml/RESULTSET/RESULT/RESULTROW/NAME"));
             }
+
+            Configure("T_ALL", "select NAME from items order by ID", "");
+            Assert.Equal("one,two,three", Texts(DBHelper.execQuery("T_ALL", "<XML><EVQ/></XML>", "", "", "", "", true, false), "/xml/RESULTSET/RESULT/RESULTROW/NAME"));
+
+            Configure("T_RENAME", "update items set NAME = 'renamed' where ID = ?", "ID", "UPDATE");
+            Assert.Equal("true", Texts(DBHelper.execQuery("T_RENAME", Items, "", "", "", "", true, false), "/xml/ISSUCCESS"));
+            Assert.Equal(2L, Exec("bussiness.db", "select count(*) from items where NAME = 'renamed'"));
         }
 
         [Fact]
