@@ -562,7 +562,7 @@ namespace countdown
             }
             root.AppendChild(xerrorinfo);
 
-            return xmldoc.InnerXml.ToString(); ;
+            return xmldoc.InnerXml.ToString();
         }
 
 
@@ -617,7 +617,7 @@ namespace countdown
             }
             root.AppendChild(xerrorinfo);
 
-            return xmldoc.InnerXml.ToString(); ;
+            return xmldoc.InnerXml.ToString();
         }
     }
 }
